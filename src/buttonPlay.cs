@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class buttonPlay : MonoBehaviour
+{
+	public virtual void OnMouseDown()
+	{
+		GUITexture guitexture = (GUITexture)GameObject.Find("pauseScreen").GetComponent(typeof(GUITexture));
+		// Toggles pause and shows or hides only the pause screen texture.
+		if (Time.timeScale == 0f)
+		{
+			Time.timeScale = 1f;
+			guitexture.enabled = false;
+			return;
+		}
+		guitexture.enabled = true;
+		Time.timeScale = 0f;
+	}
+
+	public buttonPlay()
+	{
+	}
+}
