@@ -8,7 +8,7 @@ public class pointManager : MonoBehaviour
 	{
 		GUIText guitext = (GUIText)GameObject.Find("goldFishPointsGUIText").GetComponent(typeof(GUIText));
 		// D4 pads the score to four digits, so 300 shows as 0300.
-		string str = string.Format("{0:D4}", pointManager.goldFishCount);
+		string str = string.Format("{0:D4}", GUIDisplayScoreJS.goldFishCount);
 		guitext.text = "Score: " + str;
 	}
 
