@@ -8,7 +8,7 @@ public class GUIPauseScreenJS : MonoBehaviour
 	{
 		// Depth 0 draws this overlay beneath the buttons at depth -1.
 		GUI.depth = 0;
-		GUI.Box(new Rect(1f, 1f, (float)Screen.width, (float)Screen.height), string.Empty, this.customGuiStyle);
+		GUI.Box(new Rect(1f, 1f, Screen.width, Screen.height), string.Empty, this.customGuiStyle);
 	}
 
 	public GUIPauseScreenJS()

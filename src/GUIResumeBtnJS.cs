@@ -8,7 +8,7 @@ public class GUIResumeBtnJS : MonoBehaviour
 	{
 		GUI.depth = -1;
 		// Placed 104 pixels below screen centre, 70 below the quit button.
-		if (GUI.Button(new Rect((float)(Screen.width / 2 - 100), (float)(Screen.height / 2 + 104), 146f, 64f), string.Empty, this.customGuiStyle))
+		if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 + 104, 146f, 64f), string.Empty, this.customGuiStyle))
 		{
 			GUIPauseScreenJS guipauseScreenJS = (GUIPauseScreenJS)GameObject.Find("GUIPauseScreen").GetComponent(typeof(GUIPauseScreenJS));
 			GUIQuitBtnJS guiquitBtnJS = (GUIQuitBtnJS)GameObject.Find("GUIQuitBtn").GetComponent(typeof(GUIQuitBtnJS));
