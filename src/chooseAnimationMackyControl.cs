@@ -6,14 +6,9 @@ public class chooseAnimationMackyControl : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		Vector3 vector = ((CharacterController)GameObject.Find("Macky Controller").GetComponent("CharacterController")).velocity;
-		float x = ((CharacterController)GameObject.Find("Macky Controller").GetComponent("CharacterController")).velocity.x;
-		float y = 0f;
 		Vector3 velocity = ((CharacterController)GameObject.Find("Macky Controller").GetComponent("CharacterController")).velocity;
 		// Horizontal speed ignores vertical velocity, so falling alone never counts as running.
-		vector = new Vector3(x, y, velocity.z);
-		float magnitude = vector.magnitude;
-		float y2 = ((CharacterController)GameObject.Find("Macky Controller").GetComponent("CharacterController")).velocity.y;
+		float magnitude = new Vector3(velocity.x, 0f, velocity.z).magnitude;
 		// The checks run in order so jump wins last, and speeds between 0 and 1 keep the current
 		// animation.
 		if (magnitude > 1f)
@@ -24,7 +19,7 @@ public class chooseAnimationMackyControl : MonoBehaviour
 		{
 			animation.CrossFade("idle");
 		}
-		if (y2 > 1f)
+		if (velocity.y > 1f)
 		{
 			animation.CrossFade("jump");
 		}

@@ -7,13 +7,8 @@ public class chooseAnimationMackyTiltControls : MonoBehaviour
 	public virtual void Update()
 	{
 		// Find with a slash looks up Player as a child of Macky Tilt Controls.
-		Vector3 vector = ((CharacterController)GameObject.Find("Macky Tilt Controls/Player").GetComponent("CharacterController")).velocity;
-		float x = ((CharacterController)GameObject.Find("Macky Tilt Controls/Player").GetComponent("CharacterController")).velocity.x;
-		float y = 0f;
 		Vector3 velocity = ((CharacterController)GameObject.Find("Macky Tilt Controls/Player").GetComponent("CharacterController")).velocity;
-		vector = new Vector3(x, y, velocity.z);
-		float magnitude = vector.magnitude;
-		float y2 = ((CharacterController)GameObject.Find("Macky Tilt Controls/Player").GetComponent("CharacterController")).velocity.y;
+		float magnitude = new Vector3(velocity.x, 0f, velocity.z).magnitude;
 		// Checks run in order so jump overrides run or idle; speeds between 0 and 1 leave the
 		// animation unchanged.
 		if (magnitude > 1f)
@@ -24,7 +19,7 @@ public class chooseAnimationMackyTiltControls : MonoBehaviour
 		{
 			animation.CrossFade("idle");
 		}
-		if (y2 > 1f)
+		if (velocity.y > 1f)
 		{
 			animation.CrossFade("jump");
 		}
