@@ -6,15 +6,15 @@ public class buttonPlay : MonoBehaviour
 {
 	public virtual void OnMouseDown()
 	{
-		GUITexture guitexture = (GUITexture)GameObject.Find("pauseScreen").GetComponent(typeof(GUITexture));
+		GUITexture pauseScreen = (GUITexture)GameObject.Find("pauseScreen").GetComponent(typeof(GUITexture));
 		// Toggles pause and shows or hides only the pause screen texture.
 		if (Time.timeScale == 0f)
 		{
 			Time.timeScale = 1f;
-			guitexture.enabled = false;
+			pauseScreen.enabled = false;
 			return;
 		}
-		guitexture.enabled = true;
+		pauseScreen.enabled = true;
 		Time.timeScale = 0f;
 	}
 
